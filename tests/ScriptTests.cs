@@ -1,0 +1,30 @@
+using System.Linq;
+using Stubs;
+using Tekla.Technology.Akit.UserScript;
+using Xunit;
+
+namespace Tests
+{
+  public class ScriptTests
+  {
+    [Fact]
+    public void RunClassifiesOnlyUnclassifiedMembersAndRestoresTheFilter()
+    {
+      var codes = new[] { ("Column", "1"), ("Beam", "2"), ("Brace", "3"), ("Stair", "8"), ("Ladder", "9"), ("Handrail", "10"), ("Grating", "11"), ("Plate", "12") };
+      var model = new Model();
+      model.Parts.AddRange(codes.Select(kind => new Part(kind.Item1)));
+      var classified = new Part("Beam");
+      classified.Attributes["CISASEMTYPE"] = "9";
+      var other = new Part("Slab");
+      model.Parts.Add(classified);
+      model.Parts.Add(other);
+
+      Script.Run(model);
+
+      Assert.Equal(codes.Select(kind => kind.Item2), model.Parts.Take(8).Select(part => part.Attributes["CISASEMTYPE"]));
+      Assert.Equal("9", classified.Attributes["CISASEMTYPE"]);
+      Assert.Empty(other.Attributes);
+      Assert.Equal("standard", model.Value("main_frame", "sel_filter"));
+    }
+  }
+}
