@@ -131,11 +131,13 @@ namespace Tekla.Technology.Akit.UserScript
       akit.ValueChange("main_frame", "sel_filter", "CIS_Plate_Not");
       akit.ValueChange("main_frame", "sel_filter", "CIS_Plate_Not");
       akit.Callback("acmdSelectAll", "", "main_frame");
+      akit.Callback("acmd_display_selected_object_dialog", "", "main_frame");
       akit.PushButton("on_off_button", "contour_plate_dialog");
       akit.ValueChange("contour_plate_dialog", "more_enable", "1");
       akit.PushButton("more", "contour_plate_dialog");
       akit.ValueChange("contourplate_1", "comment", "");
       akit.TabChange("contourplate_1", "tw", "tab10");
+      akit.ValueChange("contourplate_1", "CISASEMTYPE_en", "1");
       akit.ValueChange("contourplate_1", "CISASEMTYPE", "12");
       akit.PushButton("modify_button", "contourplate_1");
       akit.PushButton("modify_button", "contourplate_1");
