@@ -10,9 +10,9 @@ namespace Tests
     [Fact]
     public void RunClassifiesOnlyUnclassifiedMembersAndRestoresTheFilter()
     {
-      var codes = new[] { ("Column", "1"), ("Beam", "2"), ("Brace", "3"), ("Stair", "8"), ("Ladder", "9"), ("Handrail", "10"), ("Grating", "11"), ("Plate", "12") };
+      var codes = new (string Kind, string Code)[] { ("Column", "1"), ("Beam", "2"), ("Brace", "3"), ("Stair", "8"), ("Ladder", "9"), ("Handrail", "10"), ("Grating", "11"), ("Plate", "12") };
       var model = new Model();
-      model.Parts.AddRange(codes.Select(kind => new Part(kind.Item1)));
+      model.Parts.AddRange(codes.Select(member => new Part(member.Kind)));
       var classified = new Part("Beam");
       classified.Attributes["CISASEMTYPE"] = "9";
       var other = new Part("Slab");
@@ -21,7 +21,7 @@ namespace Tests
 
       Script.Run(model);
 
-      Assert.Equal(codes.Select(kind => kind.Item2), model.Parts.Take(8).Select(part => part.Attributes["CISASEMTYPE"]));
+      Assert.Equal(codes.Select(member => member.Code), model.Parts.Take(codes.Length).Select(part => part.Attributes["CISASEMTYPE"]));
       Assert.Equal("9", classified.Attributes["CISASEMTYPE"]);
       Assert.Empty(other.Attributes);
       Assert.Equal("standard", model.Value("main_frame", "sel_filter"));
